@@ -263,9 +263,9 @@ namespace PrizmViewerConfig {
         }
 
 		/// <summary>
-		/// Reports whether key is present in FormMain.AnnIniKeyAndValuesArrayList, using the same
-		/// trimmed, case-insensitive match as the add method. The list itself is left unchanged.
-		/// Returns false for a null or empty key.
+		/// Removes key from FormMain.AnnIniKeyAndValuesArrayList, using the same trimmed,
+		/// case-insensitive match as the add method, and reports whether it was there. Returns
+		/// false for a null or empty key.
 		/// </summary>
 		public static bool checkAndRemoveDefaultedAnnotationIniObj(string key) {
 			bool bFoundOrAdded = false;
@@ -276,6 +276,7 @@ namespace PrizmViewerConfig {
 				iniParam iniobjFromList = (iniParam)(FormMain.AnnIniKeyAndValuesArrayList[j]);
 				if (key.ToLower().Trim().Equals(iniobjFromList.Key.ToLower().Trim())) {
 					bFoundOrAdded = true;
+					FormMain.AnnIniKeyAndValuesArrayList.RemoveAt(j);
 					return bFoundOrAdded;
 				}
 			}							

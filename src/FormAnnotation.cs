@@ -88,6 +88,8 @@ namespace PrizmViewerConfig
 				// Edits are applied only on OK. The configuration reference is dropped in both
 				// outcomes so the next call starts empty.
 				bool bSuccessful = updateAnnotationsIniList(true,0);
+				// Settings put back to their defaults (flag 1) then leave the list.
+				bSuccessful = updateAnnotationsIniListForDefaults(true,0) || bSuccessful;
 
 				prizmconfigObj.Clear();
 

@@ -2471,7 +2471,7 @@ namespace PrizmViewerConfig
                     ((ParamImages)((prizmConfig)prizmconfigObject[0]).ImageSettings[i]).ImageRotationDeflt;
                 ((ParamImages)((prizmConfig)prizmconfigObject[0]).ImageSettings[i]).ParamImgImageSmoothChanged = 1;
                 ((ParamImages)((prizmConfig)prizmconfigObject[0]).ImageSettings[i]).ImageSmooth =
-                    ((ParamImages)((prizmConfig)prizmconfigObject[0]).ImageSettings[i]).ImageSmooth;
+                    ((ParamImages)((prizmConfig)prizmconfigObject[0]).ImageSettings[i]).ImageSmoothDeflt;
                 ((ParamImages)((prizmConfig)prizmconfigObject[0]).ImageSettings[i]).ParamImgLocationXChanged = 1;
                 ((ParamImages)((prizmConfig)prizmconfigObject[0]).ImageSettings[i]).LocationX =
                     ((ParamImages)((prizmConfig)prizmconfigObject[0]).ImageSettings[i]).LocationXDeflt;
@@ -3828,12 +3828,14 @@ namespace PrizmViewerConfig
         /// refills the controls by calling the selection handler directly, because the selected
         /// index has not changed and the list would not raise the event on its own. While
         /// refilling, a control whose value moves raises its handler, and that handler sets the
-        /// field's flag back to 2.
+        /// field's flag back to 2, so the fields are flagged 1 once more afterwards and their keys
+        /// leave the list on OK.
         /// </summary>
         private void m_ButtonRestoreDefaults_Click(object sender, System.EventArgs e)
         {
             setAllCurToDefaultsForImageObject(false, m_ImageSettingsListBox.SelectedIndex);
             m_ImageSettingsListBox_SelectedIndexChanged(sender, e);
+            setAllCurToDefaultsForImageObject(false, m_ImageSettingsListBox.SelectedIndex);
         }
 
         /// <summary>

@@ -91,10 +91,10 @@ namespace PrizmViewerConfig
             // available items. An empty cur still adds one empty entry.
             for (int j = 0; j < array.Length; j++)
             {
-                this.MenuTools_RHSlistBox.Items.Add(array[j]);
-                string o = array[j];
-                // IndexOf matches whole strings exactly, so " B" does not remove "B" from the
-                // available list. Only the first match is removed.
+                // Trimmed, as a result joined with " , " comes back with spaces around names.
+                string o = array[j].Trim();
+                this.MenuTools_RHSlistBox.Items.Add(o);
+                // IndexOf matches whole strings exactly. Only the first match is removed.
                 int index = this.MenuTools_LHSlistBox.Items.IndexOf(o);
                 if (index >= 0)
                 {

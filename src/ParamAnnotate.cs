@@ -681,25 +681,16 @@ namespace PrizmViewerConfig
             set { this.defaultLineArrowhead = value; }
         }
 
-        /// <summary>
-        /// Unlike the other current values, this one is XmlIgnore, so it is never saved to or
-        /// loaded from XML.
-        /// </summary>
         private string curLineArrowhead;
-        [System.Xml.Serialization.XmlIgnore]
+        [System.Xml.Serialization.XmlElement("CurLineArrowhead")]
         public string CurLineArrowhead
         {
             get { return this.curLineArrowhead; }
             set { this.curLineArrowhead = value; }
         }
 
-        /// <summary>
-        /// The incoming arrowhead value is serialized under the element name "CurLineArrowhead". A
-        /// file saved here therefore fills InLineArrowhead on load and leaves CurLineArrowhead
-        /// null, so a load followed by a save only round-trips the incoming value.
-        /// </summary>
         private string inLineArrowhead;
-        [System.Xml.Serialization.XmlElement("CurLineArrowhead")]
+        [System.Xml.Serialization.XmlIgnore]
         public string InLineArrowhead
         {
             get { return this.inLineArrowhead; }
