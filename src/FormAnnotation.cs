@@ -10,7 +10,6 @@ namespace PrizmViewerConfig
 	{
 		private bool bUsingOKButton = false;
 
-
 		public System.Collections.ArrayList AnnotArrayList = new System.Collections.ArrayList();
 		public System.Collections.ArrayList prizmconfigObj = new System.Collections.ArrayList();
 
