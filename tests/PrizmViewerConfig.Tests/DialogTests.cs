@@ -1,16 +1,12 @@
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static PrizmViewerConfig.Tests.EditorTests;
 
 namespace PrizmViewerConfig.Tests
 {
     public class DialogTests
     {
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return EditorTests.Find<T>(form, name);
-        }
-
         [Fact]
         public void AnnotationChangesReachTheIniListAndDefaultsLeaveIt()
         {
