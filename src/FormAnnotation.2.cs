@@ -631,6 +631,9 @@ namespace PrizmViewerConfig
 
 			// Now just refresh the controls to the selected item
 			displayAnnotationPanel(this.m_AnnotationListBox.SelectedIndex);           
+			// The refresh flags some fields 2 again, so they are flagged 1 once more and their
+			// keys leave the list on OK.
+			restoreCurParamsToDefaultValues(false, this.m_AnnotationListBox.SelectedIndex);
 		}
 
 		private void m_ButtonAddAnnMapGroup_Click(object sender, System.EventArgs e)
@@ -648,9 +651,8 @@ namespace PrizmViewerConfig
 			// First validate that a host url and ann server URL is present
 			if (this.m_TextBoxHostURLAdd.Text.Trim().Equals("") || this.m_TextBoxServerPathToAdd.Text.Trim().Equals("") )
 			{
-				// The message does not return. The check below decides whether to add, using
-				// untrimmed text.
 				MessageBox.Show("Host website URL and annotation server path both must be provided.", "Prizm Viewer Configuration Application", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
 			}
 
 			if ((!m_TextBoxHostURLAdd.Text.Equals("")) && (!(m_TextBoxServerPathToAdd.Text.Equals(""))))

@@ -71,6 +71,10 @@ namespace PrizmViewerConfig {
                                 this.textBoxSVRPath.Text = "";
                                 ((ParamAnnotate)((prizmConfig)prizmconfigObj[0]).Annotations[itrIndex]).ParamAnnotationServersChanged = 1;
                             }
+                            // Both lists are then rebuilt from the restored servers.
+                            prepareAnnServerList(itrIndex);
+                            foreach (ServerInfo info in AnnotServerMapList)
+                                this.m_listBoxHostURLs.Items.Add(info.ServerUrl);
                         }
                         break;
                     // Filled objects reset the fill colour, the border width, the border colour
@@ -90,10 +94,11 @@ namespace PrizmViewerConfig {
                             ((ParamAnnotate)((prizmConfig)prizmconfigObj[0]).Annotations[itrIndex]).ParamPVAnnotationFillChanged = 1;
                         }
                         break;
-                    // This panel type resets only the fill colour. No changed flag is set here.
+                    // This panel type resets only the fill colour.
                     case UIViewAnnotPanelType.FillColorOnly:
                         {
                             ((ParamAnnotate)((prizmConfig)prizmconfigObj[0]).Annotations[itrIndex]).CurFillObjColor = ((ParamAnnotate)((prizmConfig)prizmconfigObj[0]).Annotations[itrIndex]).DefaultFillColor;
+                            ((ParamAnnotate)((prizmConfig)prizmconfigObj[0]).Annotations[itrIndex]).ParamFillObjColorChanged = 1;
                         }
                         break;
                     // Stamps reset the font, the stamp text and the same fill and border fields as

@@ -61,11 +61,11 @@ namespace PrizmViewerConfig {
                             checkAndRemoveDefaultedAnnotationIniObj(((ParamAnnotate)((prizmConfig)prizmconfigObj[0]).Annotations[i]).SubTypeINIShowAnnotationsName);
                             iNumModifications++;
                         }
-                        if (((ParamAnnotate)((prizmConfig)prizmconfigObj[0]).Annotations[i]).ParamCopyAnnotationsToClipboardChanged==2) {
+                        if (((ParamAnnotate)((prizmConfig)prizmconfigObj[0]).Annotations[i]).ParamCopyAnnotationsToClipboardChanged==1) {
                             checkAndRemoveDefaultedAnnotationIniObj(((ParamAnnotate)((prizmConfig)prizmconfigObj[0]).Annotations[i]).SubTypeINICopyAnnotationsToClipboardName);
                             iNumModifications++;
                         }
-                        if (((ParamAnnotate)((prizmConfig)prizmconfigObj[0]).Annotations[i]).ParamAnnotationCreatedToolChanged==2) {
+                        if (((ParamAnnotate)((prizmConfig)prizmconfigObj[0]).Annotations[i]).ParamAnnotationCreatedToolChanged==1) {
                             checkAndRemoveDefaultedAnnotationIniObj(((ParamAnnotate)((prizmConfig)prizmconfigObj[0]).Annotations[i]).SubTypeINIAnnotationCreatedToolName);
                             iNumModifications++;
                         }
@@ -266,8 +266,10 @@ namespace PrizmViewerConfig {
             // Passing true restores every category, not only the one selected in the list box.
             restoreCurParamsToDefaultValues(true, 0);
             // This redisplay comes after the restore so that the panel for the current selection
-            // shows the restored values.
+            // shows the restored values. It flags some fields 2 again, so they are flagged 1 once
+            // more and their keys leave the list on OK.
             displayAnnotationPanel(this.m_AnnotationListBox.SelectedIndex);
+            restoreCurParamsToDefaultValues(true, 0);
 
         }
 

@@ -518,6 +518,7 @@ namespace PrizmViewerConfig
 						groupBoxBorderWidth.Visible = true;
 						groupBoxFillStyle.Visible = true;
 						groupBoxLines.Visible = false;
+						this.groupBoxFillColor.Visible = true;
 						this.groupBoxStampText.Visible = true;
 						this.NotegroupBox.Visible = false;
 						// The custom-text option is cleared first, so it ends up checked only when

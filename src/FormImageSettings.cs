@@ -1485,7 +1485,7 @@ namespace PrizmViewerConfig
         /// <summary>
         /// Copies each snapshot value (the In… fields) back into the current field. Covers every
         /// entry when bObjectTargetMode is true, or only the entry at index otherwise. Change flags
-        /// are not touched. prizmconfigObject must hold the config, which is the case only while
+        /// are cleared to 0. prizmconfigObject must hold the config, which is the case only while
         /// showImageSettingsDialog runs.
         /// </summary>
         public void setImagesettingsCurValuesToInputForCancel(bool bObjectTargetMode, int index)
@@ -1544,6 +1544,16 @@ namespace PrizmViewerConfig
                     ((ParamImages)((prizmConfig)prizmconfigObject[0]).ImageSettings[i]).InInvertColors;
                 ((ParamImages)((prizmConfig)prizmconfigObject[0]).ImageSettings[i]).ZoomToFit =
                     ((ParamImages)((prizmConfig)prizmconfigObject[0]).ImageSettings[i]).InZoomToFit;
+                // The flags go back to 0 with the values, so a Restore defaults taken back by
+                // Cancel removes no key on the next OK.
+                ParamImages p = (ParamImages)((prizmConfig)prizmconfigObject[0]).ImageSettings[i];
+                p.ParamImgBrightnessChanged = p.ParamImgContrastChanged = p.ParamImgImageRotationChanged =
+                    p.ParamImgImageSmoothChanged = p.ParamImgInvertColorsChanged = p.ParamImgJPGSmoothingSupportChanged =
+                    p.ParamImgLinePreserveChanged = p.ParamImgLocationXChanged = p.ParamImgLocationYChanged =
+                    p.ParamImgMirrorHorzChanged = p.ParamImgMirrorVertChanged = p.ParamImgPDFPassWordChanged =
+                    p.ParamImgRectHeightChanged = p.ParamImgRectWidthChanged = p.ParamImgRectXChanged =
+                    p.ParamImgRectYChanged = p.ParamImgScalingFactorChanged = p.ParamImgScalingMethodChanged =
+                    p.ParamImgScalingRatioChanged = p.ParamImgzoomToFitChanged = 0;
             }
         }
 
@@ -3432,7 +3442,7 @@ namespace PrizmViewerConfig
         private void m_buttonIMSeetingsCancel_Click(object sender, System.EventArgs e)
         {
             // Restores every entry, not only the selected one, because several image types may
-            // have been edited before cancelling. The change flags keep their values.
+            // have been edited before cancelling. The change flags are cleared.
             setImagesettingsCurValuesToInputForCancel(true, 0);
             this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
         }
@@ -3856,7 +3866,7 @@ namespace PrizmViewerConfig
             try
             {
                 // The trackbar is assigned first because it rejects values outside -100 to 100
-                // with ArgumentOutOfRangeException. Text such as "150", allowed by the
+                // with ArgumentException. Text such as "150", allowed by the
                 // three-character limit, therefore never reaches the model. Partial text such as
                 // "" or "-" fails with FormatException and is ignored as well.
                 m_TrackBarBrightness.Value = Convert.ToInt32(m_TextBoxBrightness.Text);
@@ -3873,7 +3883,7 @@ namespace PrizmViewerConfig
             {
                 string str = fe.Message;
             }
-            catch (System.ArgumentOutOfRangeException)
+            catch (System.ArgumentException)
             {
             }
 
@@ -3898,7 +3908,7 @@ namespace PrizmViewerConfig
             {
                 string str = fe.Message;
             }
-            catch (System.ArgumentOutOfRangeException)
+            catch (System.ArgumentException)
             {
             }
         }

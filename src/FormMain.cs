@@ -129,13 +129,18 @@ namespace PrizmViewerConfig
                 return;
             Param p = (Param)cfg.Parameters[node.Index];
             labelDescription.Text = p.Description;
-            labelValue.Text = "Current value: " + p.CurrentParamSetting + " " + p.StrNumValUnits;
+            // A value read from an INI file is shown as the editors show it: without its '#', and
+            // the cache size in MB.
+            string value = p.CurrentParamSetting;
+            if (value.StartsWith("#"))
+                value = p.ParamName.Equals("Cache Maximum Cached Bytes") ? (Convert.ToInt64(value.Substring(1)) / 1048576).ToString() : value.Substring(1);
+            labelValue.Text = "Current value: " + value + " " + p.StrNumValUnits;
             if (p.UIPanelType == UIViewPanelType.NumericTextBox)
             {
                 numericTextBoxValue.MaxMinInteger = true;
                 numericTextBoxValue.MaxIntvalue = Convert.ToInt32(p.ParamStrMaxNumVal);
                 numericTextBoxValue.MinIntvalue = Convert.ToInt32(p.ParamStrMinNumVal);
-                numericTextBoxValue.Text = p.CurrentParamSetting.TrimStart('#');
+                numericTextBoxValue.Text = value;
                 numericTextBoxValue.Visible = true;
             }
         }

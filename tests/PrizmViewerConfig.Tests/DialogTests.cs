@@ -12,36 +12,74 @@ namespace PrizmViewerConfig.Tests
         {
             prizmConfig cfg = FormMain.loadConfig();
             FormMain.AnnIniKeyAndValuesArrayList.Clear();
+            ((ParamAnnotate)cfg.Annotations[2]).CurFillObjColor = "65535";
+            FormMain.AnnIniKeyAndValuesArrayList.Add(new iniParam("Highlight Fill Color", "#65535"));
             FormAnnotation dialog = new FormAnnotation(cfg);
+            int mappings = 0;
             dialog.Shown += (s, e) =>
             {
                 Find<CheckBox>(dialog, "m_checkBoxEmbedded").Checked = true;
-                Find<ListBox>(dialog, "m_AnnotationListBox").SelectedIndex = 3;
+                Find<CheckBox>(dialog, "m_checkBoxClipboardCopy").Checked = true;
+                Find<TextBox>(dialog, "m_TextBoxHostURLAdd").Text = " ";
+                Find<TextBox>(dialog, "m_TextBoxServerPathToAdd").Text = "/blank";
+                Timer closeMessage = new Timer { Interval = 200, Enabled = true };
+                closeMessage.Tick += (t, a) => { closeMessage.Stop(); Application.OpenForms.Cast<Form>().Last().Close(); };
+                Find<Button>(dialog, "m_ButtonADDMappingToList").PerformClick();
+                mappings = Find<ListBox>(dialog, "m_listBoxHostURLs").Items.Count;
+                ListBox types = Find<ListBox>(dialog, "m_AnnotationListBox");
+                types.SelectedIndex = 3;
+                Find<NumericUpDown>(dialog, "m_NumericUpDownLineWidth").Value = 5;
+                types.SelectedIndex = 4;
                 Find<NumericUpDown>(dialog, "m_NumericUpDownLineWidth").Value = 5;
                 Find<Button>(dialog, "m_buttonAcceptChanges").PerformClick();
             };
             Assert.True(dialog.showAnnotationDialog(ref cfg));
-            Assert.Equal(new[] { "General Settings Import Embedded Annotations=true", "Line Line Width=5" },
+            Assert.Equal(1, mappings);
+            Assert.Equal(new[] { "Highlight Fill Color=#65535", "General Settings Import Embedded Annotations=true",
+                                 "General Settings Copy Annotations To Clipboard=true", "Line Line Width=5", "Arrow Line Width=5" },
                          FormMain.AnnIniKeyAndValuesArrayList.Cast<iniParam>().Select(p => p.prepareINIString()));
 
+            // A Cancel after Restore Defaults keeps the earlier keys.
             dialog = new FormAnnotation(cfg);
             dialog.Shown += (s, e) =>
             {
                 Find<CheckBox>(dialog, "m_checkBoxWebServer").Checked = false;
+                Find<ListBox>(dialog, "m_AnnotationListBox").SelectedIndex = 4;
+                Find<Button>(dialog, "m_buttonRestoreDefaults").PerformClick();
                 Find<Button>(dialog, "m_buttonCancel").PerformClick();
             };
             Assert.False(dialog.showAnnotationDialog(ref cfg));
             Assert.Equal("true", ((ParamAnnotate)cfg.Annotations[0]).CurAnnotatFromInternet);
 
+            bool stampFillShown = false;
             dialog = new FormAnnotation(cfg);
             dialog.Shown += (s, e) =>
             {
                 Find<Button>(dialog, "m_ButtonSVRSEttingsResetDeflts").PerformClick();
+                ListBox types = Find<ListBox>(dialog, "m_AnnotationListBox");
+                types.SelectedIndex = 2;
+                Find<Button>(dialog, "m_buttonRestoreDefaults").PerformClick();
+                types.SelectedIndex = 3;
+                Find<Button>(dialog, "m_buttonRestoreDefaults").PerformClick();
+                types.SelectedIndex = 5;
+                stampFillShown = Find<GroupBox>(dialog, "groupBoxFillColor").Visible;
                 Find<Button>(dialog, "m_buttonAcceptChanges").PerformClick();
             };
             dialog.showAnnotationDialog(ref cfg);
-            Assert.Equal(new[] { "Line Line Width" }, FormMain.AnnIniKeyAndValuesArrayList.Cast<iniParam>().Select(p => p.Key));
+            Assert.Equal(new[] { "Arrow Line Width" }, FormMain.AnnIniKeyAndValuesArrayList.Cast<iniParam>().Select(p => p.Key));
             Assert.Equal("false", ((ParamAnnotate)cfg.Annotations[0]).CurAnnotateImportEmbedded);
+            Assert.Equal("<http://localhost/annotations><annotations>", ((ParamAnnotate)cfg.Annotations[0]).CurAnnotationServers);
+            Assert.True(stampFillShown);
+
+            dialog = new FormAnnotation(cfg);
+            dialog.Shown += (s, e) =>
+            {
+                Find<ListBox>(dialog, "m_AnnotationListBox").SelectedIndex = 4;
+                Find<Button>(dialog, "m_buttonDefaultAllAnnCategories").PerformClick();
+                Find<Button>(dialog, "m_buttonAcceptChanges").PerformClick();
+            };
+            dialog.showAnnotationDialog(ref cfg);
+            Assert.Empty(FormMain.AnnIniKeyAndValuesArrayList);
         }
 
         [Fact]
@@ -53,20 +91,32 @@ namespace PrizmViewerConfig.Tests
             dialog.Shown += (s, e) =>
             {
                 Find<RadioButton>(dialog, "m_radioButtonRot90").Checked = true;
+                Find<ListBox>(dialog, "m_ImageSettingsListBox").SelectedIndex = 1;
+                Find<CheckBox>(dialog, "m_checkBoxMirrorHoriz").Checked = true;
+                Find<TextBox>(dialog, "m_TextBoxBrightness").Text = "150";
+                Find<TextBox>(dialog, "m_TextBoxContrast").Text = "150";
                 Find<Button>(dialog, "m_buttonIMSettingsOK").PerformClick();
             };
             Assert.True(dialog.showImageSettingsDialog(ref cfg));
-            Assert.Equal(new[] { "Bitonal Rotation=90 Degrees" },
+            Assert.Equal(new[] { "Bitonal Rotation=90 Degrees", "Color Mirror Horizontal=true" },
                          FormMain.ImageCategoryINIObjList.Cast<iniParam>().Select(p => p.prepareINIString()));
+            Assert.Equal(new[] { 0, 0 }, new[] { ((ParamImages)cfg.ImageSettings[1]).Brightness, ((ParamImages)cfg.ImageSettings[1]).Contrast });
 
+            // A Cancel after Restore defaults keeps the earlier keys on the next OK.
             dialog = new FormImageSettings(cfg);
             dialog.Shown += (s, e) =>
             {
                 Find<RadioButton>(dialog, "m_radioButtonRot180").Checked = true;
+                Find<ListBox>(dialog, "m_ImageSettingsListBox").SelectedIndex = 1;
+                Find<Button>(dialog, "m_ButtonRestoreDefaults").PerformClick();
                 Find<Button>(dialog, "m_buttonIMSeetingsCancel").PerformClick();
             };
             dialog.showImageSettingsDialog(ref cfg);
             Assert.Equal("90 Degrees", ((ParamImages)cfg.ImageSettings[0]).ImageRotation);
+            dialog = new FormImageSettings(cfg);
+            dialog.Shown += (s, e) => Find<Button>(dialog, "m_buttonIMSettingsOK").PerformClick();
+            dialog.showImageSettingsDialog(ref cfg);
+            Assert.Equal(2, FormMain.ImageCategoryINIObjList.Count);
 
             dialog = new FormImageSettings(cfg);
             dialog.Shown += (s, e) =>
@@ -75,7 +125,7 @@ namespace PrizmViewerConfig.Tests
                 Find<Button>(dialog, "m_buttonIMSettingsOK").PerformClick();
             };
             Assert.True(dialog.showImageSettingsDialog(ref cfg));
-            Assert.Empty(FormMain.ImageCategoryINIObjList);
+            Assert.Equal(new[] { "Color Mirror Horizontal" }, FormMain.ImageCategoryINIObjList.Cast<iniParam>().Select(p => p.Key));
             Assert.Equal("0 Degrees", ((ParamImages)cfg.ImageSettings[0]).ImageRotation);
         }
     }

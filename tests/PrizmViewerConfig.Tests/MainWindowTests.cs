@@ -37,6 +37,7 @@ namespace PrizmViewerConfig.Tests
             Dictionary<string, string> changed = new Dictionary<string, string>
             {
                 { "Maximum Zoom Percent", "#1000" },
+                { "Cache Maximum Cached Bytes", "#268435456" },
                 { "Bitonal Rotation", "90 Degrees" },
                 { "Color Brightness", "#-20" },
                 { "Rectangle Fill Color", "#16711680" },
@@ -52,6 +53,10 @@ namespace PrizmViewerConfig.Tests
                 form.openSettings(path);
                 prizmConfig cfg = ConfigOf(form);
                 Assert.Equal("#1000", ((Param)cfg.Parameters[0]).CurrentParamSetting);
+                form.Show();
+                TreeView tree = form.Controls.OfType<TreeView>().Single();
+                tree.SelectedNode = tree.Nodes[0].Nodes[4];
+                Assert.Contains(form.Controls.OfType<Label>(), l => l.Text == "Current value: 256 MB");
                 Assert.Equal("90 Degrees", ((ParamImages)cfg.ImageSettings[0]).ImageRotation);
                 Assert.Equal(-20, ((ParamImages)cfg.ImageSettings[1]).Brightness);
                 Assert.Equal("16711680", ((ParamAnnotate)cfg.Annotations[1]).CurFillObjColor);
