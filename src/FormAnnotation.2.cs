@@ -132,9 +132,9 @@ namespace PrizmViewerConfig
 				Font f = dlg.Font;
 				f.ToLogFont(newLogFont);
 
-				// If dlg.Font equals the font the dialog opened with, nothing is saved. That
-				// includes the colour and the sample text box.
-				if (!(newFont.Equals(dlg.Font)))
+				// If dlg.Font equals the font the dialog opened with and the colour is unchanged,
+				// nothing is saved and the sample text box is left as it is.
+				if (!(newFont.Equals(dlg.Font)) || dlg.Color.ToArgb() != selectedFontColor.ToArgb())
 				{
 					FontCharSet nextcharSetValue = (FontCharSet)dlg.Font.GdiCharSet;
 
@@ -202,10 +202,9 @@ namespace PrizmViewerConfig
 
 					try
 					{
-						// Re-reads the stored size rather than reusing dSize. If the stored string
-						// is unparsable, this throws, and the size and colour updates below are
-						// skipped for this OK.
-						newSize = Convert.ToSingle(((ParamAnnotate)((prizmConfig)this.prizmconfigObj[0]).Annotations[m_AnnotationListBox.SelectedIndex]).CurFontStyleSize);
+						// Compares against the size the dialog opened with, which is 12 when the
+						// stored size is empty or unparsable.
+						newSize = dSize;
 						if (f.SizeInPoints != newSize)
 						{
 							((ParamAnnotate)((prizmConfig)this.prizmconfigObj[0]).Annotations[m_AnnotationListBox.SelectedIndex]).CurFontStyleSize = Convert.ToString(f.SizeInPoints);
@@ -435,9 +434,9 @@ namespace PrizmViewerConfig
 						
 			if (stampstring != null && !stampstring.Equals(""))
 			{
-				// FindString matches a prefix, case-insensitively. So a stored stamp that starts
-				// with a predefined item's text selects that item instead of the free text box.
-				int findval = m_comboBoxUseThisPredefinedStamp.FindString(stampstring,0);
+				// FindStringExact matches a whole item, case-insensitively. A stored stamp that
+				// only starts with a predefined item's text is shown in the free text box.
+				int findval = m_comboBoxUseThisPredefinedStamp.FindStringExact(stampstring,0);
 				// No predefined stamp matches, so the stored string is shown as free text.
 				if (findval == -1)
 				{
@@ -603,6 +602,12 @@ namespace PrizmViewerConfig
 			// Blank out the corresponding server path
 			textBoxSVRPath.Text = "";
 
+			// The stored servers are rebuilt from the map list, as Add appends to them.
+			string servers = "";
+			foreach (ServerInfo info in AnnotServerMapList)
+				servers += string.Format(servers.Equals("") ? "<{0}><{1}>" : ",<{0}><{1}>", info.ServerUrl, info.ServerPath);
+			((ParamAnnotate)((prizmConfig)this.prizmconfigObj[0]).Annotations[m_AnnotationListBox.SelectedIndex]).CurAnnotationServers = servers;
+
 			// Last step  - change the value in parameters list for tracking later for the 
 			// save action - for not saving values if there is no value change from the
 			// default for the param
@@ -643,7 +648,7 @@ namespace PrizmViewerConfig
 
 		private void m_buttonCancelADD_Click(object sender, System.EventArgs e)
 		{
-			this.groupBoxAddServerNames.Visible = true;
+			this.groupBoxAddServerNames.Visible = false;
 		}
 
 		private void m_ButtonADDMappingToList_Click(object sender, System.EventArgs e)
@@ -684,12 +689,12 @@ namespace PrizmViewerConfig
 				{
 					((ParamAnnotate)((prizmConfig)this.prizmconfigObj[0]).Annotations[m_AnnotationListBox.SelectedIndex]).CurAnnotationServers = 
 						((ParamAnnotate)((prizmConfig)this.prizmconfigObj[0]).Annotations[m_AnnotationListBox.SelectedIndex]).CurAnnotationServers
-						+ string.Format(",<" + m_TextBoxHostURLAdd.Text.Trim() + "><" + m_TextBoxServerPathToAdd.Text.Trim() + ">");
+						+ string.Format(",<{0}><{1}>", m_TextBoxHostURLAdd.Text.Trim(), m_TextBoxServerPathToAdd.Text.Trim());
 				}
 				else // if there is no previous value - do not append commas - since we want correct parsing
 				{
 					((ParamAnnotate)((prizmConfig)this.prizmconfigObj[0]).Annotations[m_AnnotationListBox.SelectedIndex]).CurAnnotationServers =
-						string.Format("<" + m_TextBoxHostURLAdd.Text.Trim() + "><" + m_TextBoxServerPathToAdd.Text.Trim() + ">");
+						string.Format("<{0}><{1}>", m_TextBoxHostURLAdd.Text.Trim(), m_TextBoxServerPathToAdd.Text.Trim());
 				}
 			}
 		}

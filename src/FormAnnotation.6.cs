@@ -143,10 +143,7 @@ namespace PrizmViewerConfig
                                     }
                                     // Each server becomes "<url><path>", joined by commas with no
                                     // spaces. For example, two servers give "<u1><p1>,<u2><p2>".
-                                    // string.Format receives the already concatenated text as its
-                                    // format, so a brace in a URL or path makes it throw a
-                                    // FormatException, and that is not caught here.
-                                    str += string.Format("<" + ((ServerInfo) AnnotServerMapList[nVal]).ServerUrl + "><" + ((ServerInfo) AnnotServerMapList[nVal]).ServerPath + ">");
+                                    str += string.Format("<{0}><{1}>", ((ServerInfo) AnnotServerMapList[nVal]).ServerUrl, ((ServerInfo) AnnotServerMapList[nVal]).ServerPath);
                                 }
                             }
                             ((ParamAnnotate) ((prizmConfig) prizmconfigObj[0]).Annotations[i]).CurAnnotationServers = str;

@@ -284,10 +284,9 @@ namespace PrizmViewerConfig {
                 return;
             }
 
-            // The value is stored only while the "use this stamp" radio button is checked, and the
-            // item at index 1 is never stored as the stamp string. The selected item is cast to
-            // string, so the combo box items must be strings.
-            if ((m_comboBoxUseThisPredefinedStamp.SelectedIndex!=1)&&(this.m_StampUseThisStampRadioButton.Checked==true)) {
+            // The value is stored only while the "use this stamp" radio button is checked. The
+            // selected item is cast to string, so the combo box items must be strings.
+            if ((m_comboBoxUseThisPredefinedStamp.SelectedIndex!=-1)&&(this.m_StampUseThisStampRadioButton.Checked==true)) {
                 ((ParamAnnotate)((prizmConfig)prizmconfigObj[0]).Annotations[this.m_AnnotationListBox.SelectedIndex]).ParamStampStringChanged=4;
                 ((ParamAnnotate)((prizmConfig)prizmconfigObj[0]).Annotations[this.m_AnnotationListBox.SelectedIndex]).CurStampString=(string)this.m_comboBoxUseThisPredefinedStamp.SelectedItem;
             }

@@ -361,6 +361,16 @@ namespace PrizmViewerConfig
 							catch ( FormatException )
 							{
 							}
+							catch ( ArgumentOutOfRangeException )
+							{
+								// The range is still the one left by the last annotation shown. It
+								// is widened to take this width, and this annotation's range is set
+								// below.
+								decimal width = Convert.ToDecimal(iCurLineWidth);
+								m_NumericUpDownLineWidth.Minimum = Math.Min(m_NumericUpDownLineWidth.Minimum, width);
+								m_NumericUpDownLineWidth.Maximum = Math.Max(m_NumericUpDownLineWidth.Maximum, width);
+								m_NumericUpDownLineWidth.Value = width;
+							}
 						}
 						
 						string strValue = ((ParamAnnotate)((prizmConfig)prizmconfigObj[0]).Annotations[annIndex]).LineMinWidth;
@@ -436,6 +446,16 @@ namespace PrizmViewerConfig
 							}
 							catch ( FormatException )
 							{
+							}
+							catch ( ArgumentOutOfRangeException )
+							{
+								// The range is still the one left by the last annotation shown. It
+								// is widened to take this width, and this annotation's range is set
+								// below.
+								decimal width = Convert.ToDecimal(iCurLineWidth);
+								m_NumericUpDownLineWidth.Minimum = Math.Min(m_NumericUpDownLineWidth.Minimum, width);
+								m_NumericUpDownLineWidth.Maximum = Math.Max(m_NumericUpDownLineWidth.Maximum, width);
+								m_NumericUpDownLineWidth.Value = width;
 							}
 						}
 						
@@ -586,10 +606,10 @@ namespace PrizmViewerConfig
 						{
 
 							int iextractedIndex;
-							// FindString does a case-insensitive prefix match from item 0 and
+							// FindStringExact matches a whole item, ignoring case, from item 0 and
 							// returns -1 when nothing matches. A stored stamp string with no match
 							// is treated as custom text.
-							iextractedIndex = this.m_comboBoxUseThisPredefinedStamp.FindString(curUseThisVal, 0);
+							iextractedIndex = this.m_comboBoxUseThisPredefinedStamp.FindStringExact(curUseThisVal, 0);
 
 							// With no match, the text box is made editable and holds the stored
 							// string, and the custom-text radio button is checked.
@@ -791,6 +811,7 @@ namespace PrizmViewerConfig
 			{
 				Font fontByName = new Font(sLfFaceName, fCurFontSize);
 				Font derivedFont = new Font(fontByName, fontStyle);
+				fontByName.Dispose();
 
 				return (derivedFont);
 			}

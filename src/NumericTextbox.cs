@@ -38,8 +38,8 @@ namespace PrizmViewerConfig
 
 		/// <summary>
 		/// Filters keys one at a time against the current culture's separators and sign, so text
-		/// that is pasted or typed in several steps is not checked. The Allow flags other than
-		/// AllowSpace are not consulted here.
+		/// that is pasted or typed in several steps is not checked. Control keys such as
+		/// backspace and the clipboard shortcuts pass.
 		/// </summary>
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
@@ -57,19 +57,19 @@ namespace PrizmViewerConfig
 			{
 				// Digits are OK
 			}
-			else if (keyInput.Equals(decimalSeparator) || keyInput.Equals(groupSeparator))
+			else if ((allowDecimalSeparator && keyInput.Equals(decimalSeparator)) || keyInput.Equals(groupSeparator))
 			{
 				// Decimal separator is OK
 				// Let decimal and thousand separator go
 			}
-			else if (keyInput.Equals(negativeSign))
+			else if (allowNegativeValue && keyInput.Equals(negativeSign))
 			{
 				// Negative sign is OK
 				// Allow negative sign to go
 			}
-			else if (e.KeyChar == '\b')
+			else if (Char.IsControl(e.KeyChar))
 			{
-				// Backspace key is OK
+				// Backspace and control keys such as Ctrl+C, Ctrl+V and Ctrl+A are OK
 			}
 			else if((allowSpace) && (e.KeyChar == ' '))
 			{

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -80,6 +81,51 @@ namespace PrizmViewerConfig.Tests
             };
             dialog.showAnnotationDialog(ref cfg);
             Assert.Empty(FormMain.AnnIniKeyAndValuesArrayList);
+
+            // A removed mapping stays removed, a wider Arrow width shows after Line, the second
+            // stamp is taken, and a colour alone is taken from the font dialog.
+            ((ParamAnnotate)cfg.Annotations[4]).LineMaxWidth = "20";
+            ((ParamAnnotate)cfg.Annotations[4]).CurLineWidth = "15";
+            int mappingsAfterRemove = 0;
+            decimal arrowWidth = 0;
+            string stamp = null;
+            dialog = new FormAnnotation(cfg);
+            dialog.Shown += (s, e) =>
+            {
+                Find<TextBox>(dialog, "m_TextBoxHostURLAdd").Text = "http://other";
+                Find<TextBox>(dialog, "m_TextBoxServerPathToAdd").Text = "other";
+                Find<Button>(dialog, "m_ButtonADDMappingToList").PerformClick();
+                Find<Button>(dialog, "m_ButtonRemoveAnnMapping").PerformClick();
+                ListBox types = Find<ListBox>(dialog, "m_AnnotationListBox");
+                types.SelectedIndex = 3;
+                types.SelectedIndex = 0;
+                mappingsAfterRemove = Find<ListBox>(dialog, "m_listBoxHostURLs").Items.Count;
+                types.SelectedIndex = 4;
+                arrowWidth = Find<NumericUpDown>(dialog, "m_NumericUpDownLineWidth").Value;
+                types.SelectedIndex = 5;
+                Find<ComboBox>(dialog, "m_comboBoxUseThisPredefinedStamp").SelectedIndex = 1;
+                stamp = ((ParamAnnotate)cfg.Annotations[5]).CurStampString;
+                Timer pickColour = new Timer { Interval = 100, Enabled = true };
+                pickColour.Tick += (t, a) =>
+                {
+                    Form fontForm = Application.OpenForms.Cast<Form>().Last();
+                    ComboBox colours = All(fontForm).OfType<ComboBox>().FirstOrDefault(c => c.GetType().Name == "ColorComboBox");
+                    if (colours == null)
+                        return;
+                    pickColour.Stop();
+                    colours.SelectedIndex = colours.Items.Count - 1;
+                    All(fontForm).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                };
+                Find<Button>(dialog, "button1").PerformClick();
+                Find<Button>(dialog, "m_buttonAcceptChanges").PerformClick();
+            };
+            dialog.showAnnotationDialog(ref cfg);
+            Assert.Equal(1, mappingsAfterRemove);
+            Assert.Equal(15, arrowWidth);
+            Assert.Equal("CONFIDENTIAL", stamp);
+            Assert.NotEqual("0", ((ParamAnnotate)cfg.Annotations[5]).CurFontColor);
+
+            IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => All(c).Prepend(c));
         }
 
         [Fact]
@@ -91,6 +137,7 @@ namespace PrizmViewerConfig.Tests
             dialog.Shown += (s, e) =>
             {
                 Find<RadioButton>(dialog, "m_radioButtonRot90").Checked = true;
+                Find<CheckBox>(dialog, "m_checkBoxSmoothing").Checked = true;
                 Find<ListBox>(dialog, "m_ImageSettingsListBox").SelectedIndex = 1;
                 Find<CheckBox>(dialog, "m_checkBoxMirrorHoriz").Checked = true;
                 Find<TextBox>(dialog, "m_TextBoxBrightness").Text = "150";
@@ -98,7 +145,7 @@ namespace PrizmViewerConfig.Tests
                 Find<Button>(dialog, "m_buttonIMSettingsOK").PerformClick();
             };
             Assert.True(dialog.showImageSettingsDialog(ref cfg));
-            Assert.Equal(new[] { "Bitonal Rotation=90 Degrees", "Color Mirror Horizontal=true" },
+            Assert.Equal(new[] { "Bitonal Rotation=90 Degrees", "Bitonal Smooth=true", "Color Mirror Horizontal=true" },
                          FormMain.ImageCategoryINIObjList.Cast<iniParam>().Select(p => p.prepareINIString()));
             Assert.Equal(new[] { 0, 0 }, new[] { ((ParamImages)cfg.ImageSettings[1]).Brightness, ((ParamImages)cfg.ImageSettings[1]).Contrast });
 
@@ -116,7 +163,7 @@ namespace PrizmViewerConfig.Tests
             dialog = new FormImageSettings(cfg);
             dialog.Shown += (s, e) => Find<Button>(dialog, "m_buttonIMSettingsOK").PerformClick();
             dialog.showImageSettingsDialog(ref cfg);
-            Assert.Equal(2, FormMain.ImageCategoryINIObjList.Count);
+            Assert.Equal(3, FormMain.ImageCategoryINIObjList.Count);
 
             dialog = new FormImageSettings(cfg);
             dialog.Shown += (s, e) =>
@@ -126,7 +173,7 @@ namespace PrizmViewerConfig.Tests
             };
             Assert.True(dialog.showImageSettingsDialog(ref cfg));
             Assert.Equal(new[] { "Color Mirror Horizontal" }, FormMain.ImageCategoryINIObjList.Cast<iniParam>().Select(p => p.Key));
-            Assert.Equal("0 Degrees", ((ParamImages)cfg.ImageSettings[0]).ImageRotation);
+            Assert.Equal(new[] { "0 Degrees", "false" }, new[] { ((ParamImages)cfg.ImageSettings[0]).ImageRotation, ((ParamImages)cfg.ImageSettings[0]).ImageSmooth });
         }
     }
 }

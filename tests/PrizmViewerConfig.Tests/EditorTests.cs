@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -60,9 +61,16 @@ namespace PrizmViewerConfig.Tests
         }
 
         [Fact]
-        public void InPlaceNumberIsClampedToItsLimits()
+        public void InPlaceNumberTakesCopyAndIsClampedToItsLimits()
         {
             NumericTextBox box = new NumericTextBox();
+            KeyPressEventArgs copy = new KeyPressEventArgs('\x03');
+            Timer closeMessage = new Timer { Interval = 200, Enabled = true };
+            closeMessage.Tick += (t, a) => { closeMessage.Stop(); Application.OpenForms.Cast<Form>().Last().Close(); };
+            typeof(NumericTextBox).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { copy });
+            closeMessage.Stop();
+            Assert.False(copy.Handled);
+
             box.MaxMinInteger = true;
             box.MinIntvalue = 1;
             box.MaxIntvalue = 50;
