@@ -63,7 +63,7 @@ namespace PrizmViewerConfig
             this.TextSampleGroupBox = new System.Windows.Forms.GroupBox();
             this.m_TextSampleTextBox = new System.Windows.Forms.TextBox();
             this.m_Text_Font_TextBox = new System.Windows.Forms.TextBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.buttonFont = new System.Windows.Forms.Button();
             this.groupBoxFillStyle = new System.Windows.Forms.GroupBox();
             this.m_FillStyleRadioBtn_Opaque = new System.Windows.Forms.RadioButton();
             this.m_FillStyleRadioBtn_Translucent = new System.Windows.Forms.RadioButton();
@@ -539,7 +539,7 @@ namespace PrizmViewerConfig
             this.groupBoxFillColor.TabIndex = 0;
             this.groupBoxFillColor.TabStop = false;
             this.groupBoxFillColor.Text = "Fill Color";
-            this.groupBoxFillColor.Enter += new System.EventHandler(this.groupBox4_Enter);
+            this.groupBoxFillColor.Enter += new System.EventHandler(this.groupBoxFillColor_Enter);
             // 
             // m_FillColorTextBox
             // 
@@ -613,7 +613,7 @@ namespace PrizmViewerConfig
             this.groupBoxStampText.TabIndex = 1;
             this.groupBoxStampText.TabStop = false;
             this.groupBoxStampText.Text = "Stamp Text";
-            this.groupBoxStampText.Enter += new System.EventHandler(this.groupBox_Enter);
+            this.groupBoxStampText.Enter += new System.EventHandler(this.groupBoxStampText_Enter);
             // 
             // m_textBoxUseThis
             // 
@@ -668,7 +668,7 @@ namespace PrizmViewerConfig
             // 
             this.groupBoxFont.Controls.Add(this.TextSampleGroupBox);
             this.groupBoxFont.Controls.Add(this.m_Text_Font_TextBox);
-            this.groupBoxFont.Controls.Add(this.button1);
+            this.groupBoxFont.Controls.Add(this.buttonFont);
             this.groupBoxFont.Location = new System.Drawing.Point(28, 30);
             this.groupBoxFont.Name = "groupBoxFont";
             this.groupBoxFont.Size = new System.Drawing.Size(227, 188);
@@ -703,15 +703,15 @@ namespace PrizmViewerConfig
             this.m_Text_Font_TextBox.Size = new System.Drawing.Size(116, 20);
             this.m_Text_Font_TextBox.TabIndex = 1;
             // 
-            // button1
+            // buttonFont
             // 
-            this.button1.Location = new System.Drawing.Point(17, 29);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 0;
-            this.button1.Text = "Font...";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.buttonFont.Location = new System.Drawing.Point(17, 29);
+            this.buttonFont.Name = "buttonFont";
+            this.buttonFont.Size = new System.Drawing.Size(75, 23);
+            this.buttonFont.TabIndex = 0;
+            this.buttonFont.Text = "Font...";
+            this.buttonFont.UseVisualStyleBackColor = true;
+            this.buttonFont.Click += new System.EventHandler(this.buttonFont_Click);
             // 
             // groupBoxFillStyle
             // 
@@ -911,7 +911,7 @@ namespace PrizmViewerConfig
         private System.Windows.Forms.Button m_buttonRestoreDefaults;
         private System.Windows.Forms.GroupBox m_groupBoxText;
         private System.Windows.Forms.TextBox m_Text_Font_TextBox;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button buttonFont;
         private System.Windows.Forms.GroupBox groupBoxFillStyle;
         private System.Windows.Forms.RadioButton m_FillStyleRadioBtn_Opaque;
         private System.Windows.Forms.RadioButton m_FillStyleRadioBtn_Translucent;

@@ -9,7 +9,7 @@ namespace PrizmViewerConfig
     public partial class FormAnnotation : System.Windows.Forms.Form
     {
 		// Display the FontDialog and allow the user to edit the text label's font.
-		private void button1_Click(object sender, System.EventArgs e)
+		private void buttonFont_Click(object sender, System.EventArgs e)
 		{
 			// Shows a FontDialog seeded from the selected annotation's stored font and colour.
 			// After OK, each attribute is compared with its starting value, and only differing

@@ -117,7 +117,7 @@ namespace PrizmViewerConfig
 		{
 		}
 
-		private void groupBox4_Enter(object sender, System.EventArgs e)
+		private void groupBoxFillColor_Enter(object sender, System.EventArgs e)
 		{
 		
 		}
@@ -127,7 +127,7 @@ namespace PrizmViewerConfig
 		
 		}
 
-		private void groupBox_Enter(object sender, System.EventArgs e)
+		private void groupBoxStampText_Enter(object sender, System.EventArgs e)
 		{
 		
 		}

@@ -116,7 +116,7 @@ namespace PrizmViewerConfig.Tests
                     colours.SelectedIndex = colours.Items.Count - 1;
                     All(fontForm).OfType<Button>().First(b => b.Text == "OK").PerformClick();
                 };
-                Find<Button>(dialog, "button1").PerformClick();
+                Find<Button>(dialog, "buttonFont").PerformClick();
                 Find<Button>(dialog, "m_buttonAcceptChanges").PerformClick();
             };
             dialog.showAnnotationDialog(ref cfg);
