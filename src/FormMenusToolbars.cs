@@ -72,30 +72,25 @@ namespace PrizmViewerConfig
         /// </summary>
         public string showMmenuToolbarDialog(string cur, bool bIsmenu)
         {
-            string text = "";
+            string result = "";
             if (bIsmenu)
             {
                 this.Text = "Select Menu Items";
             }
-            string text7 = cur;
-            char[] separator = new char[]
-            {
-                ','
-            };
-            string[] array = text7.Split(separator);
+            string[] curItems = cur.Split(',');
             for (int i = 0; i < this.stringItems.Length; i++)
             {
                 this.MenuTools_LHSlistBox.Items.Add(this.stringItems[i]);
             }
             // Every current item goes to the selected list, even when it is not among the
             // available items. An empty cur still adds one empty entry.
-            for (int j = 0; j < array.Length; j++)
+            for (int j = 0; j < curItems.Length; j++)
             {
                 // Trimmed, as a result joined with " , " comes back with spaces around names.
-                string o = array[j].Trim();
-                this.MenuTools_RHSlistBox.Items.Add(o);
+                string item = curItems[j].Trim();
+                this.MenuTools_RHSlistBox.Items.Add(item);
                 // IndexOf matches whole strings exactly. Only the first match is removed.
-                int index = this.MenuTools_LHSlistBox.Items.IndexOf(o);
+                int index = this.MenuTools_LHSlistBox.Items.IndexOf(item);
                 if (index >= 0)
                 {
                     this.MenuTools_LHSlistBox.Items.RemoveAt(index);
@@ -105,15 +100,14 @@ namespace PrizmViewerConfig
             {
                 for (int k = 0; k <= this.MenuTools_RHSlistBox.Items.Count - 1; k++)
                 {
-                    string text8 = "";
-                    text8 = this.MenuTools_RHSlistBox.Items[k].ToString();
+                    string item = this.MenuTools_RHSlistBox.Items[k].ToString();
                     // The separator goes before every item but the first, e.g. A and B give "A ,
                     // B".
-                    if (text != null && !text.Equals(""))
+                    if (result != null && !result.Equals(""))
                     {
-                        text += " , ";
+                        result += " , ";
                     }
-                    text += text8;
+                    result += item;
                 }
             }
             else
@@ -121,11 +115,11 @@ namespace PrizmViewerConfig
                 return null;
             }
             // An empty result returns the same null as Cancel.
-            if (text.Equals(""))
+            if (result.Equals(""))
             {
-                text = null;
+                result = null;
             }
-            return text;
+            return result;
         }
         /// <summary>
         /// Moves the selected available item to the end of the chosen list. Does nothing without a
@@ -168,12 +162,8 @@ namespace PrizmViewerConfig
                 return;
             }
             object value = this.MenuTools_RHSlistBox.Items[this.MenuTools_RHSlistBox.SelectedIndex];
-            object value2 = this.MenuTools_RHSlistBox.Items[this.MenuTools_RHSlistBox.SelectedIndex - 1];
-            object value3 = value;
-            value = value2;
-            value2 = value3;
-            this.MenuTools_RHSlistBox.Items[this.MenuTools_RHSlistBox.SelectedIndex] = value;
-            this.MenuTools_RHSlistBox.Items[this.MenuTools_RHSlistBox.SelectedIndex - 1] = value2;
+            this.MenuTools_RHSlistBox.Items[this.MenuTools_RHSlistBox.SelectedIndex] = this.MenuTools_RHSlistBox.Items[this.MenuTools_RHSlistBox.SelectedIndex - 1];
+            this.MenuTools_RHSlistBox.Items[this.MenuTools_RHSlistBox.SelectedIndex - 1] = value;
             this.MenuTools_RHSlistBox.SelectedIndex--;
         }
         /// <summary>
@@ -186,12 +176,8 @@ namespace PrizmViewerConfig
                 return;
             }
             object value = this.MenuTools_RHSlistBox.Items[this.MenuTools_RHSlistBox.SelectedIndex];
-            object value2 = this.MenuTools_RHSlistBox.Items[this.MenuTools_RHSlistBox.SelectedIndex + 1];
-            object value3 = value;
-            value = value2;
-            value2 = value3;
-            this.MenuTools_RHSlistBox.Items[this.MenuTools_RHSlistBox.SelectedIndex] = value;
-            this.MenuTools_RHSlistBox.Items[this.MenuTools_RHSlistBox.SelectedIndex + 1] = value2;
+            this.MenuTools_RHSlistBox.Items[this.MenuTools_RHSlistBox.SelectedIndex] = this.MenuTools_RHSlistBox.Items[this.MenuTools_RHSlistBox.SelectedIndex + 1];
+            this.MenuTools_RHSlistBox.Items[this.MenuTools_RHSlistBox.SelectedIndex + 1] = value;
             this.MenuTools_RHSlistBox.SelectedIndex++;
         }
         private void FormMenuToolBtn_Cancel_Click(object sender, EventArgs e)

@@ -26,8 +26,8 @@ namespace PrizmViewerConfig
         private Button buttonOK;
         private Button buttonCancel;
         private NumericUpDown m_numericUpDown1;
-        private Button button1;
-        private Label label2;
+        private Button buttonRestoreDefault;
+        private Label labelUnits;
         public string StrTitle
         {
             get
@@ -67,12 +67,12 @@ namespace PrizmViewerConfig
         /// </summary>
         public bool showNumericDialog()
         {
-            bool flag = false;
+            bool bChanged = false;
             this.Text = ((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).ParamName;
             string currentParamSetting = ((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).CurrentParamSetting;
             this.strInValue = currentParamSetting;
             this.strUnits = ((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).StrNumValUnits;
-            this.label2.Text = this.strUnits;
+            this.labelUnits.Text = this.strUnits;
             this.parmChangedInVal = ((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).ParamChanged;
             // Keeps ValueChanged from writing into the Param while the range and starting value
             // are loaded. Otherwise loading alone would mark the setting as changed (ParamChanged
@@ -82,34 +82,25 @@ namespace PrizmViewerConfig
             this.m_numericUpDown1.Maximum = Convert.ToDecimal(((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).ParamStrMaxNumVal);
             this.m_numericUpDown1.Minimum = Convert.ToDecimal(((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).ParamStrMinNumVal);
             // The arrows step by whole units, even for the decimal types.
-            this.m_numericUpDown1.Increment = new decimal(1);
+            this.m_numericUpDown1.Increment = 1;
             paramDataTypeToUse paramType = ((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).ParamType;
             if (paramType == paramDataTypeToUse.OnePlaceDecimal)
             {
-                // Zero with scale 1, shown as 0.0. It is used only if the parse below fails.
-                decimal value = new decimal(0, 0, 0, false, 1);
                 this.m_numericUpDown1.DecimalPlaces = 1;
-                string text = ((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).CurrentParamSetting;
-                char[] separator = new char[]
-                {
-                    '#'
-                };
                 // When the setting splits on '#' into exactly two parts, only the part after '#'
                 // is parsed, e.g. "x#2.5" gives 2.5. Any other form is parsed whole.
-                string[] array = text.Split(separator);
+                string[] settingParts = ((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).CurrentParamSetting.Split('#');
                 // Only FormatException is caught, so an unparsable setting leaves the control at
                 // its current value.
                 try
                 {
-                    if (array != null && array.Length == 2)
+                    if (settingParts != null && settingParts.Length == 2)
                     {
-                        value = Convert.ToDecimal(array[1]);
-                        this.m_numericUpDown1.Value = value;
+                        this.m_numericUpDown1.Value = Convert.ToDecimal(settingParts[1]);
                     }
                     else
                     {
-                        value = Convert.ToDecimal(((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).CurrentParamSetting);
-                        this.m_numericUpDown1.Value = value;
+                        this.m_numericUpDown1.Value = Convert.ToDecimal(((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).CurrentParamSetting);
                     }
                 }
                 catch (FormatException)
@@ -118,26 +109,18 @@ namespace PrizmViewerConfig
             }
             else if (paramType == paramDataTypeToUse.TwoPlacesDecimal)
             {
-                this.m_numericUpDown1.Increment = new decimal(1);
+                this.m_numericUpDown1.Increment = 1;
                 this.m_numericUpDown1.DecimalPlaces = 2;
-                decimal value = new decimal(0, 0, 0, false, 2);
-                string text2 = ((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).CurrentParamSetting;
-                char[] separator2 = new char[]
-                {
-                    '#'
-                };
-                string[] array2 = text2.Split(separator2);
+                string[] settingParts = ((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).CurrentParamSetting.Split('#');
                 try
                 {
-                    if (array2 != null && array2.Length == 2)
+                    if (settingParts != null && settingParts.Length == 2)
                     {
-                        value = Convert.ToDecimal(array2[1]);
-                        this.m_numericUpDown1.Value = value;
+                        this.m_numericUpDown1.Value = Convert.ToDecimal(settingParts[1]);
                     }
                     else
                     {
-                        value = Convert.ToDecimal(((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).CurrentParamSetting);
-                        this.m_numericUpDown1.Value = value;
+                        this.m_numericUpDown1.Value = Convert.ToDecimal(((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).CurrentParamSetting);
                     }
                 }
                 catch (FormatException)
@@ -150,8 +133,7 @@ namespace PrizmViewerConfig
                 {
                     this.m_numericUpDown1.DecimalPlaces = 3;
                     // This type parses the whole setting without splitting on '#'.
-                    decimal value = Convert.ToDecimal(((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).CurrentParamSetting);
-                    this.m_numericUpDown1.Value = value;
+                    this.m_numericUpDown1.Value = Convert.ToDecimal(((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).CurrentParamSetting);
                 }
                 catch (FormatException)
                 {
@@ -162,13 +144,8 @@ namespace PrizmViewerConfig
                 this.m_numericUpDown1.DecimalPlaces = 0;
                 this.m_numericUpDown1.Maximum = Convert.ToDecimal(((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).ParamStrMaxNumVal);
                 this.m_numericUpDown1.Minimum = Convert.ToDecimal(((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).ParamStrMinNumVal);
-                string text3 = ((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).CurrentParamSetting;
-                char[] separator3 = new char[]
-                {
-                    '#'
-                };
-                string[] array3 = text3.Split(separator3);
-                if (array3 != null && array3.Length == 2)
+                string[] settingParts = ((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).CurrentParamSetting.Split('#');
+                if (settingParts != null && settingParts.Length == 2)
                 {
                     try
                     {
@@ -178,22 +155,20 @@ namespace PrizmViewerConfig
                         // 95.
                         if (((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).ParamName.Equals("Cache Maximum Cached Bytes"))
                         {
-                            int num = Convert.ToInt32(array3[1]);
-                            if (num < 33554432)
+                            int cacheBytes = Convert.ToInt32(settingParts[1]);
+                            if (cacheBytes < 33554432)
                             {
-                                num = 33554432;
+                                cacheBytes = 33554432;
                             }
-                            if (num > 536870912)
+                            if (cacheBytes > 536870912)
                             {
-                                num = 536870912;
+                                cacheBytes = 536870912;
                             }
-                            num = num / 1024 / 1024;
-                            string s = num.ToString();
-                            this.m_numericUpDown1.Value = Convert.ToDecimal(s);
+                            this.m_numericUpDown1.Value = cacheBytes / 1024 / 1024;
                         }
                         else
                         {
-                            this.m_numericUpDown1.Value = Convert.ToDecimal(array3[1]);
+                            this.m_numericUpDown1.Value = Convert.ToDecimal(settingParts[1]);
                         }
                     }
                     catch (FormatException)
@@ -231,7 +206,7 @@ namespace PrizmViewerConfig
                         this.bException = false;
                     }
 
-                    flag = true;
+                    bChanged = true;
                 }
                 // The list is emptied after every showing, so calling again on the same instance
                 // needs the config added back at position 0.
@@ -245,15 +220,15 @@ namespace PrizmViewerConfig
                 {
                     ((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).CurrentParamSetting = ((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).DefaultParamValue;
                     this.bException = false;
-                    flag = true;
+                    bChanged = true;
                 }
                 else
                 {
-                    flag = false;
+                    bChanged = false;
                 }
                 this.prizmconfigObj.Clear();
             }
-            return flag;
+            return bChanged;
         }
 
         /// <summary>
@@ -294,7 +269,7 @@ namespace PrizmViewerConfig
             base.DialogResult = DialogResult.Cancel;
         }
 
-        private void FormIntegerNumberInput_Load(object sender, EventArgs e)
+        private void FormNumberInput_Load(object sender, EventArgs e)
         {
         }
         /// <summary>
@@ -311,7 +286,7 @@ namespace PrizmViewerConfig
         /// <summary>
         /// Writes the default into the Param and clears ParamShowModified.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonRestoreDefault_Click(object sender, EventArgs e)
         {
             ((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).ParamShowModified = false;
             ((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).CurrentParamSetting = ((Param)(this.prizmconfigObj[0] as prizmConfig).Parameters[this.index]).DefaultParamValue;
@@ -346,8 +321,8 @@ namespace PrizmViewerConfig
             this.buttonOK = new Button();
             this.buttonCancel = new Button();
             this.m_numericUpDown1 = new NumericUpDown();
-            this.button1 = new Button();
-            this.label2 = new Label();
+            this.buttonRestoreDefault = new Button();
+            this.labelUnits = new Label();
             this.m_numericUpDown1.BeginInit();
             base.SuspendLayout();
             this.label1.AutoSize = true;
@@ -376,27 +351,27 @@ namespace PrizmViewerConfig
             this.m_numericUpDown1.Size = new Size(84, 20);
             this.m_numericUpDown1.TabIndex = 5;
             this.m_numericUpDown1.ValueChanged += this.m_numericUpDown1_ValueChanged;
-            this.button1.Location = new Point(330, 158);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(114, 23);
-            this.button1.TabIndex = 6;
-            this.button1.Text = "Restore Default";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += this.button1_Click;
-            this.label2.AutoSize = true;
-            this.label2.Location = new Point(310, 90);
-            this.label2.Name = "label2";
-            this.label2.Size = new Size(9, 13);
-            this.label2.TabIndex = 7;
-            this.label2.Text = "l";
+            this.buttonRestoreDefault.Location = new Point(330, 158);
+            this.buttonRestoreDefault.Name = "buttonRestoreDefault";
+            this.buttonRestoreDefault.Size = new Size(114, 23);
+            this.buttonRestoreDefault.TabIndex = 6;
+            this.buttonRestoreDefault.Text = "Restore Default";
+            this.buttonRestoreDefault.UseVisualStyleBackColor = true;
+            this.buttonRestoreDefault.Click += this.buttonRestoreDefault_Click;
+            this.labelUnits.AutoSize = true;
+            this.labelUnits.Location = new Point(310, 90);
+            this.labelUnits.Name = "labelUnits";
+            this.labelUnits.Size = new Size(9, 13);
+            this.labelUnits.TabIndex = 7;
+            this.labelUnits.Text = "l";
 
             this.AcceptButton = this.buttonOK;
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.CancelButton = this.buttonCancel;
             this.ClientSize = new Size(483, 209);
-            base.Controls.Add(this.label2);
-            base.Controls.Add(this.button1);
+            base.Controls.Add(this.labelUnits);
+            base.Controls.Add(this.buttonRestoreDefault);
             base.Controls.Add(this.m_numericUpDown1);
             base.Controls.Add(this.buttonCancel);
             base.Controls.Add(this.buttonOK);
@@ -409,7 +384,7 @@ namespace PrizmViewerConfig
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "FormIntegerNumberInput";
             this.FormClosing += this.FormNumberInput_FormClosing;
-            this.Load += this.FormIntegerNumberInput_Load;
+            this.Load += this.FormNumberInput_Load;
             this.m_numericUpDown1.EndInit();
             base.ResumeLayout(false);
             base.PerformLayout();
