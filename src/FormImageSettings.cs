@@ -58,7 +58,7 @@ namespace PrizmViewerConfig
 
             // Rebinds to the config passed to this call, which may differ from the one given to
             // the constructor.
-            m_prizmConfigIMSettingsBindingSource.DataSource = ((prizmConfig)prizmcfg).ImageSettings;
+            m_prizmConfigIMSettingsBindingSource.DataSource = prizmcfg.ImageSettings;
             m_ImageSettingsListBox.DisplayMember = "ParamImageTypeName";
             m_ImageSettingsListBox.ValueMember = "ParamImageTypeName";
 
